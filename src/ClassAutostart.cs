@@ -26,6 +26,7 @@ namespace easydark
                     autostart = false;
                 }
             }
+            regkey.Close();
 
             return autostart;
         }
@@ -39,6 +40,7 @@ namespace easydark
                 regkey.SetValue(Application.ProductName, Application.ExecutablePath);
             else
                 regkey.DeleteValue(Application.ProductName, false);
+            regkey.Close();
         }
     }
 }
